@@ -234,6 +234,7 @@ public class GameClock : MonoBehaviour
             HomeScreen.时 += 1;
             HomeScreen.分 = 0;
             PlayerPrefs.SetInt("s", HomeScreen.时);
+            PlayerPrefs.SetInt("f", HomeScreen.分);
             PlayerPrefs.Save();
         }
     }

@@ -336,6 +336,7 @@ public class HomeScreen : MonoBehaviour
             时 = 时 + 1;
             分 = 0;
             PlayerPrefs.SetInt("s", 时);
+            PlayerPrefs.SetInt("f", 分);
             PlayerPrefs.Save();
         }
         if (分 <10)
