@@ -59,6 +59,12 @@ public abstract class PhoneTest
         }
     }
 
+    // the text of a shown object
+    protected string TextOf(string name)
+    {
+        return screen.Split('\n').Single(line => line.StartsWith(name + ": ")).Substring(name.Length + 2);
+    }
+
     protected bool Printed(string line)
     {
         return device.ToString().Split('\n').Contains(line);
