@@ -386,7 +386,7 @@ public class HomeScreen : MonoBehaviour
             WallpaperFollowsMove = true;
         }
             Progress5 = PlayerPrefs.GetInt("jd5");
-            Progress4 = 1; Progress3 = 1; Progress2 = 1; Progress1 = 1;
+            Progress4 = 1; Progress3 = PlayerPrefs.GetInt("jd3"); Progress2 = PlayerPrefs.GetInt("jd2"); Progress1 = 1;
             SpecialProgress = PlayerPrefs.GetInt("xjd");
             时 = PlayerPrefs.GetInt("s");
             分 = PlayerPrefs.GetInt("f");
