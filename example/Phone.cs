@@ -69,7 +69,7 @@ public class Phone
     public string Command(string line)
     {
         string[] words = line.Trim().Split(' ', 3);
-        switch (words[0])
+        switch (words.Length < 2 ? "" : words[0])
         {
             case "click":
             case "type":
@@ -90,7 +90,11 @@ public class Phone
                 Run(1);
                 break;
             case "wait":
-                Run((int)Math.Round(double.Parse(words[1], CultureInfo.InvariantCulture) / FrameSeconds));
+                if (!double.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out double seconds))
+                {
+                    goto default;
+                }
+                Run((int)Math.Round(seconds / FrameSeconds));
                 break;
             case "swipe":
                 float from = Screen.width * (words[1] == "left" ? 0.75f : 0.25f);

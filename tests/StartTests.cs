@@ -24,9 +24,13 @@ public class StartTests : PhoneTest
     }
 
     [Fact]
-    public void AClickOnANameThatIsNotShownChangesNothing()
+    public void AMistypedCommandOrANameThatIsNotShownChangesNothing()
     {
         Assert.Equal("play is not shown", phone.Command("click play"));
+        foreach (string command in new[] { "click", "type", "swipe", "wait", "wait six" })
+        {
+            Assert.StartsWith("commands: ", phone.Command(command));
+        }
         Do("wait 6", "click play", "wait 6", "click b爆炸");
         AssertShows("[bzjm]", "次数: 剩余次数:3");
     }
