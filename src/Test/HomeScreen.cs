@@ -5,7 +5,7 @@ public class HomeScreen : MonoBehaviour
 {
 
     //floats
-    private float fingerActionSensitivity = Screen.width * 0.5f;
+    private float fingerActionSensitivity;
     private float fingerBeginX, fingerBeginY, fingerCurrentX, fingerCurrentY, fingerSegmentX, fingerSegmentY;
 
     //ints
