@@ -11,7 +11,7 @@ public class HomeScreen : MonoBehaviour
     //ints
     private int fingerTouchState; private int FINGER_STATE_NULL;
     private int FINGER_STATE_TOUCH = 1; private int FINGER_STATE_ADD = 2;
-    private int wzs = 1;
+    private int page = 1;
 
     //objs
     public GameObject s时间;
@@ -52,8 +52,8 @@ public class HomeScreen : MonoBehaviour
     public static int 分;
     public bool IsGongyi;
     public bool IsRight;
-    Vector2 wzx;
-    void sj()
+    Vector2 wallpaperPosition;
+    void UpdateClock()
     {
         time = time + Time.deltaTime;
 
@@ -390,7 +390,7 @@ public class HomeScreen : MonoBehaviour
             SpecialProgress = PlayerPrefs.GetInt("xjd");
             时 = PlayerPrefs.GetInt("s");
             分 = PlayerPrefs.GetInt("f");
-            wzx = 壁纸.transform.position;
+            wallpaperPosition = 壁纸.transform.position;
         fingerActionSensitivity = Screen.width * 0.05f;
         fingerBeginX = 0;
         fingerBeginY = 0;
@@ -429,7 +429,7 @@ public class HomeScreen : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        sj();
+        UpdateClock();
         if (Input.GetKeyDown(KeyCode.Mouse0))
         {
             if (fingerTouchState == FINGER_STATE_NULL)
@@ -460,7 +460,7 @@ public class HomeScreen : MonoBehaviour
         {
             fingerTouchState = FINGER_STATE_NULL;
         }
-        if (wzs == 1)
+        if (page == 1)
         {
             s时间.SetActive(true);
             x信息.SetActive(true);
@@ -475,10 +475,10 @@ public class HomeScreen : MonoBehaviour
             w文件管理.SetActive(false);
             if (WallpaperFollowsMove)
             {
-                wzx.x = 1.015625f;
+                wallpaperPosition.x = 1.015625f;
             }
         }
-        else if (wzs == 2)
+        else if (page == 2)
         {
             s时间.SetActive(false);
             x信息.SetActive(false);
@@ -493,10 +493,10 @@ public class HomeScreen : MonoBehaviour
             w文件管理.SetActive(true);
             if (WallpaperFollowsMove)
             {
-                wzx.x = 0;
+                wallpaperPosition.x = 0;
             }
         }
-        else if (wzs == 3)
+        else if (page == 3)
         {
             s时间.SetActive(false);
             x信息.SetActive(false);
@@ -517,10 +517,10 @@ public class HomeScreen : MonoBehaviour
             }
             if (WallpaperFollowsMove)
             {
-                wzx.x = -1.015625f;
+                wallpaperPosition.x = -1.015625f;
             }
         }
-        壁纸.transform.position = wzx;
+        壁纸.transform.position = wallpaperPosition;
     }
     void toAddFingerAction()
     {
@@ -542,17 +542,17 @@ public class HomeScreen : MonoBehaviour
             if (fingerSegmentX > 0)
             {
                 Debug.Log("right");
-                if(wzs > 1)
+                if(page > 1)
                 {
-                    wzs = wzs - 1;
+                    page = page - 1;
                 }
             }
             else
             {
                 Debug.Log("left");
-                if (wzs < 3)
+                if (page < 3)
                 {
-                    wzs = wzs + 1;
+                    page = page + 1;
                 }
             }
         }
