@@ -11,7 +11,7 @@ public class End : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (HomeScreen.end == false)
+        if (HomeScreen.exploded == false)
         {
             GetComponent<Text>().text = "手机锁开了     你赢了";
         }

@@ -39,7 +39,7 @@ public class GameClock : MonoBehaviour
     {
         if (HomeScreen.时 == 24 || PlayerPrefs.GetInt("sy") == 0)
         {
-            HomeScreen.end = true;
+            HomeScreen.exploded = true;
             SceneManager.LoadScene("end");
         }
         time += Time.deltaTime;
@@ -47,19 +47,19 @@ public class GameClock : MonoBehaviour
         {
             if (HomeScreen.时 == 12 && HomeScreen.分 == 50)
             {
-                HomeScreen.SpecialProgress += 1;
+                HomeScreen.MailProgress += 1;
             }
             if (HomeScreen.时 == 14 && HomeScreen.分 == 25)
             {
-                HomeScreen.SpecialProgress += 1;
+                HomeScreen.MailProgress += 1;
             }
             if (HomeScreen.时 == 17 && HomeScreen.分 == 35)
             {
-                HomeScreen.SpecialProgress += 1;
+                HomeScreen.MailProgress += 1;
             }
             if (HomeScreen.时 == 19 && HomeScreen.分 == 5)
             {
-                HomeScreen.SpecialProgress += 1;
+                HomeScreen.MailProgress += 1;
             }
             if (HomeScreen.时 == 14 && HomeScreen.分 == 41)
             {
@@ -223,7 +223,7 @@ public class GameClock : MonoBehaviour
             }
             HomeScreen.分 += 1;
             time = 0;
-            PlayerPrefs.SetInt("xjd", HomeScreen.SpecialProgress);
+            PlayerPrefs.SetInt("xjd", HomeScreen.MailProgress);
             PlayerPrefs.SetInt("jd2", HomeScreen.Progress2);
             PlayerPrefs.SetInt("jd3", HomeScreen.Progress3);
             PlayerPrefs.SetInt("f", HomeScreen.分);

@@ -39,7 +39,7 @@ public class Xxzong : MonoBehaviour {
             }
         });
         下一篇.GetComponent<Button>().onClick.AddListener(delegate () {
-            if (HomeScreen.SpecialProgress > MailContent.xs) {
+            if (HomeScreen.MailProgress > MailContent.xs) {
                 MailContent.xs++;
             }
         });

@@ -18,7 +18,7 @@ public abstract class PhoneTest
     {
         Console.SetOut(device);
         PlayerPrefs.DeleteAll();
-        HomeScreen.end = false;
+        HomeScreen.exploded = false;
         MailContent.xs = 1;
         phone = new Phone();
         screen = phone.Render();

@@ -41,13 +41,13 @@ public class HomeScreen : MonoBehaviour
     public static bool FileRecoveryHidden;
     public static bool AppModifierHidden;
     public static bool WallpaperFollowsMove;
-    public static bool end;
+    public static bool exploded;
     public static int Progress1;
     public static int Progress2;
     public static int Progress3;
     public static int Progress4;
     public static int Progress5;
-    public static int SpecialProgress;
+    public static int MailProgress;
     public static int 时;
     public static int 分;
     public bool IsGongyi;
@@ -61,25 +61,25 @@ public class HomeScreen : MonoBehaviour
         {
             if (时==12&&分==50)
             {
-                SpecialProgress = SpecialProgress + 1;
+                MailProgress = MailProgress + 1;
                 SoundBank.music.clip = SoundBank.xx;
                 SoundBank.music.Play();
             }
             if (时 == 14 && 分 == 25)
             {
-                SpecialProgress = SpecialProgress + 1;
+                MailProgress = MailProgress + 1;
                 SoundBank.music.clip = SoundBank.xx;
                 SoundBank.music.Play();
             }
             if (时 == 17 && 分 == 35)
             {
-                SpecialProgress = SpecialProgress + 1;
+                MailProgress = MailProgress + 1;
                 SoundBank.music.clip = SoundBank.xx;
                 SoundBank.music.Play();
             }
             if (时 == 19 && 分 == 5)
             {
-                SpecialProgress = SpecialProgress + 1;
+                MailProgress = MailProgress + 1;
                 SoundBank.music.clip = SoundBank.xx;
                 SoundBank.music.Play();
             }
@@ -325,7 +325,7 @@ public class HomeScreen : MonoBehaviour
             }
             分 = 分 + 1;
             time = 0;
-            PlayerPrefs.SetInt("xjd", SpecialProgress);
+            PlayerPrefs.SetInt("xjd", MailProgress);
             PlayerPrefs.SetInt("jd2", Progress2);
             PlayerPrefs.SetInt("jd3", Progress3);
             PlayerPrefs.SetInt("f", 分);
@@ -349,7 +349,7 @@ public class HomeScreen : MonoBehaviour
         }
         if (时 == 24)
         {
-            end = true;
+            exploded = true;
             SceneManager.LoadScene("end");
         }
     }
@@ -387,7 +387,7 @@ public class HomeScreen : MonoBehaviour
         }
             Progress5 = PlayerPrefs.GetInt("jd5");
             Progress4 = 1; Progress3 = PlayerPrefs.GetInt("jd3"); Progress2 = PlayerPrefs.GetInt("jd2"); Progress1 = 1;
-            SpecialProgress = PlayerPrefs.GetInt("xjd");
+            MailProgress = PlayerPrefs.GetInt("xjd");
             时 = PlayerPrefs.GetInt("s");
             分 = PlayerPrefs.GetInt("f");
             wallpaperPosition = 壁纸.transform.position;
