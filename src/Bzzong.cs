@@ -28,11 +28,11 @@ public class Bzzong : MonoBehaviour
                 Bzzong.剩余 -= 1;
                 PlayerPrefs.SetInt("sy", Bzzong.剩余);
                 PlayerPrefs.Save();
-                if (GameClock.intal.IsLoaded())
+                if (GameClock.interstitial.IsLoaded())
                 {
-                    GameClock.intal.Show();
+                    GameClock.interstitial.Show();
                 }
-                else { GameClock.intal.LoadAd(GameClock.request); }
+                else { GameClock.interstitial.LoadAd(GameClock.request); }
             }
             else
             {

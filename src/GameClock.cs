@@ -6,28 +6,28 @@ using GoogleMobileAds.Api;
 public class GameClock : MonoBehaviour
 {
     private float time;
-    public static InterstitialAd intal;
+    public static InterstitialAd interstitial;
     public static AdRequest request;
     private int sj;
     // Start is called before the first frame update
     void Start()
     {
         MobileAds.Initialize((InitializationStatus initStatus) => {});
-        intal = new InterstitialAd("YOUR_AD_UNIT_ID");
+        interstitial = new InterstitialAd("YOUR_AD_UNIT_ID");
         request = new AdRequest.Builder().Build();
-        intal.LoadAd(request);
+        interstitial.LoadAd(request);
         gameObject.GetComponent<Button>().onClick.AddListener(delegate () {
             time = 0;
             sj = Random.Range(0, 5);
             if (sj > 3)
             {
-                if (intal.IsLoaded())
+                if (interstitial.IsLoaded())
                 {
-                    intal.Show();
+                    interstitial.Show();
                 }
                 else
                 {
-                    intal.LoadAd(request);
+                    interstitial.LoadAd(request);
                 }
             }
             UnityEngine.SceneManagement.SceneManager.LoadScene("SampleScene");

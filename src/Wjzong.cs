@@ -21,10 +21,10 @@ public class Wjzong : MonoBehaviour {
             cg = Random.Range(0, 5);
             if (cg < 2) {
                 RecoverButtonOne.SetActive(false);
-                if (GameClock.intal.IsLoaded()) {
-                    GameClock.intal.Show();
+                if (GameClock.interstitial.IsLoaded()) {
+                    GameClock.interstitial.Show();
                 } else {
-                    GameClock.intal.LoadAd(GameClock.request);
+                    GameClock.interstitial.LoadAd(GameClock.request);
                 }
                 PlayerPrefs.SetInt("wj1", 1);
                 PlayerPrefs.Save();
@@ -38,10 +38,10 @@ public class Wjzong : MonoBehaviour {
             cg = Random.Range(0, 5);
             if (cg < 2) {
                 RecoverButtonTwo.SetActive(false);
-                if (GameClock.intal.IsLoaded()) {
-                    GameClock.intal.Show();
+                if (GameClock.interstitial.IsLoaded()) {
+                    GameClock.interstitial.Show();
                 } else {
-                    GameClock.intal.LoadAd(GameClock.request);
+                    GameClock.interstitial.LoadAd(GameClock.request);
                 }
                 PlayerPrefs.SetInt("wj2", 1);
                 PlayerPrefs.Save();
