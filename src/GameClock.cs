@@ -8,7 +8,6 @@ public class GameClock : MonoBehaviour
     private float time;
     public static InterstitialAd interstitial;
     public static AdRequest request;
-    private int sj;
     // Start is called before the first frame update
     void Start()
     {
@@ -18,8 +17,7 @@ public class GameClock : MonoBehaviour
         interstitial.LoadAd(request);
         gameObject.GetComponent<Button>().onClick.AddListener(delegate () {
             time = 0;
-            sj = Random.Range(0, 5);
-            if (sj > 3)
+            if (Random.Range(0, 5) > 3)
             {
                 if (interstitial.IsLoaded())
                 {

@@ -4,7 +4,6 @@ using UnityEngine.UI;
 public class Wjzong : MonoBehaviour {
     public GameObject RecoverButtonOne;
     public GameObject RecoverButtonTwo;
-    int cg;
     // Start is called before the first frame update
     void Start() {
         if (PlayerPrefs.GetInt("wj1") == 0) {
@@ -18,8 +17,7 @@ public class Wjzong : MonoBehaviour {
             RecoverButtonTwo.SetActive(false);
         }
         RecoverButtonOne.GetComponent<Button>().onClick.AddListener(delegate () {
-            cg = Random.Range(0, 5);
-            if (cg < 2) {
+            if (Random.Range(0, 5) < 2) {
                 RecoverButtonOne.SetActive(false);
                 if (GameClock.interstitial.IsLoaded()) {
                     GameClock.interstitial.Show();
@@ -35,8 +33,7 @@ public class Wjzong : MonoBehaviour {
             }
         });
         RecoverButtonTwo.GetComponent<Button>().onClick.AddListener(delegate () {
-            cg = Random.Range(0, 5);
-            if (cg < 2) {
+            if (Random.Range(0, 5) < 2) {
                 RecoverButtonTwo.SetActive(false);
                 if (GameClock.interstitial.IsLoaded()) {
                     GameClock.interstitial.Show();
