@@ -8,14 +8,14 @@ public class Bzzong : MonoBehaviour
     public GameObject 密码;
     public bool 判断;
     public static int 剩余 = 3;
-    private int srmm;
+    private int 输入密码;
     // Start is called before the first frame update
     void Start()
     {
         剩余 = PlayerPrefs.GetInt("sy");
         解锁.GetComponent<Button>().onClick.AddListener(delegate () {
-            int.TryParse(密码.GetComponent<Text>().text, out srmm);
-            if (srmm == 167100 + PlayerPrefs.GetInt("zjmm"))
+            int.TryParse(密码.GetComponent<Text>().text, out 输入密码);
+            if (输入密码 == 167100 + PlayerPrefs.GetInt("zjmm"))
             {
                 判断 = true;
             }
