@@ -22,7 +22,7 @@ public class Glzong : MonoBehaviour
     public GameObject ActionButton;
     public GameObject UploadButton;
     public GameObject DetailPanel;
-    private int wj=1;
+    private int selectedFile=1;
     
     // Start is called before the first frame update
     void Start()
@@ -90,7 +90,7 @@ public class Glzong : MonoBehaviour
             LockedButton3.SetActive(true);
             ActionButton.SetActive(true);
             UploadButton.SetActive(false);
-            wj = 1;
+            selectedFile = 1;
         });
         OptionButton2.GetComponent<Button>().onClick.AddListener(delegate ()
         {
@@ -99,7 +99,7 @@ public class Glzong : MonoBehaviour
             LockedButton3.SetActive(true);
             ActionButton.SetActive(true);
             UploadButton.SetActive(false);
-            wj = 2;
+            selectedFile = 2;
         });
         LockedButton1.GetComponent<Button>().onClick.AddListener(delegate ()
         {
@@ -124,7 +124,7 @@ public class Glzong : MonoBehaviour
         });
         ActionButton.GetComponent<Button>().onClick.AddListener(delegate ()
         {
-            if (wj == 1)
+            if (selectedFile == 1)
             {
                 HomeScreen.CurrentActivity.Call("runOnUiThread", new AndroidJavaRunnable(() =>
                 {

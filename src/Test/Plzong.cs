@@ -14,7 +14,7 @@ public class Plzong : MonoBehaviour
     public GameObject ViewFileButton;
     public GameObject 文件内容;
     public GameObject ToggleText;
-    bool wjnr;
+    bool fileContentShown;
 
     public int SelectedContact = 1;
     // Start is called before the first frame update
@@ -41,16 +41,16 @@ public class Plzong : MonoBehaviour
             SelectedContact = 5;
         });
         ViewFileButton.GetComponent<Button>().onClick.AddListener(() => {
-            if (!wjnr)
+            if (!fileContentShown)
             {
                 文件内容.SetActive(true);
-                wjnr = true;
+                fileContentShown = true;
                 ToggleText.GetComponent<Text>().text = "关闭";
             }
             else
             {
                 文件内容.SetActive(false);
-                wjnr = false;
+                fileContentShown = false;
                 ToggleText.GetComponent<Text>().text = "查看";
             }
         });

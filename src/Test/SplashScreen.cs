@@ -7,21 +7,21 @@ public class SplashScreen : MonoBehaviour
     public GameObject SecondHint;
     public GameObject play;
     float time;
-    bool ks;
+    bool started;
 
     // Start is called before the first frame update
     void Start()
     {
         play.GetComponent<Button>().onClick.AddListener(() => {
             SceneManager.LoadScene(1);
-            ks = true;
+            started = true;
         });
     }
 
     // Update is called once per frame
     void Update()
     {
-        if (!ks)
+        if (!started)
         {
             time = time + Time.deltaTime;
             if (time > 1)
