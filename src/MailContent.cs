@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class MailContent : MonoBehaviour {
-    public static int xs = 1;
+    public static int current = 1;
     // Start is called before the first frame update
     void Start() {
 
@@ -10,7 +10,7 @@ public class MailContent : MonoBehaviour {
 
     // Update is called once per frame
     void Update() {
-        switch (xs) {
+        switch (current) {
             case 1:
                 GetComponent<Text>().text = "我:捡到我手机的朋友,你好哦。这个手机今晚24:00就要爆炸,想活命就自己把密码解出来嘛,线索都在手机里头。";
                 break;

@@ -34,13 +34,13 @@ public class Xxzong : MonoBehaviour {
             PageIndicator.SetActive(false);
         });
         上一篇.GetComponent<Button>().onClick.AddListener(delegate () {
-            if (MailContent.xs > 1) {
-                MailContent.xs--;
+            if (MailContent.current > 1) {
+                MailContent.current--;
             }
         });
         下一篇.GetComponent<Button>().onClick.AddListener(delegate () {
-            if (HomeScreen.MailProgress > MailContent.xs) {
-                MailContent.xs++;
+            if (HomeScreen.MailProgress > MailContent.current) {
+                MailContent.current++;
             }
         });
     }

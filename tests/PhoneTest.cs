@@ -19,7 +19,7 @@ public abstract class PhoneTest
         Console.SetOut(device);
         PlayerPrefs.DeleteAll();
         HomeScreen.exploded = false;
-        MailContent.xs = 1;
+        MailContent.current = 1;
         phone = new Phone();
         screen = phone.Render();
     }
