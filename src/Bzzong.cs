@@ -36,9 +36,8 @@ public class Bzzong : MonoBehaviour
             }
             else
             {
-                UnityEngine.SceneManagement.SceneManager.LoadScene("end");
+                SceneManager.LoadScene("end");
             }
-            return;
         });
     }
 

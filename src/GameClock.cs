@@ -28,7 +28,7 @@ public class GameClock : MonoBehaviour
                     interstitial.LoadAd(request);
                 }
             }
-            UnityEngine.SceneManagement.SceneManager.LoadScene("SampleScene");
+            SceneManager.LoadScene("SampleScene");
         });
     }
 
